@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace CamControl_ver2 {
@@ -48,5 +49,48 @@ namespace CamControl_ver2 {
             }
             base.Dispose(disposing);
         }
+
+        private IContainer components;
+        private ComboBox comboCamID3, comboCamID4, comboCamID5, comboCamID6, comboCamID7;
+
+        [STAThread]
+        static void Main() {
+            Application.Run(new Form1());
+        }
+
+        public Form1() {
+            InitializeComponent();
+        }
+
+        private void InitializeComponent() {
+            components = new Container();
+            Text = "CamControl";
+            AutoSize = true;
+            comboCamID3 = AddDropdown(0);
+            comboCamID4 = AddDropdown(1);
+            comboCamID5 = AddDropdown(2);
+            comboCamID6 = AddDropdown(3);
+            comboCamID7 = AddDropdown(4);
+            AddButton(3, 1, BtnCamF1_MouseDown);
+            AddButton(4, 1, BtnCamG1_MouseDown);
+            AddButton(0, 2, BtnCamC2_MouseDown);
+            AddButton(1, 2, BtnCamD2_MouseDown);
+            AddButton(2, 2, BtnCamE2_MouseDown);
+            AddButton(3, 2, BtnCamF2_MouseDown);
+            AddButton(4, 2, BtnCamG2_MouseDown);
+        }
+
+        private T Place<T>(T control, int column, int row) where T : Control {
+            control.SetBounds(10 + 80 * column, 10 + 30 * row, 75, 25);
+            Controls.Add(control);
+            return control;
+        }
+        private ComboBox AddDropdown(int column) {
+            return Place(new ComboBox { Items = { 1, 2, 3, 4, 5, 6, 7 } }, column, 0);
+        }
+        private void AddButton(int column, int row, MouseEventHandler mouseDown) {
+            Place(new Button { Text = row == 1 ? "Red -" : "Red +" }, column, row).MouseDown += mouseDown;
+        }
+
     }
 }
