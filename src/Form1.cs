@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.IO.Ports;
 using System.Windows.Forms;
 
 namespace CamControl_ver2 {
@@ -52,6 +53,8 @@ namespace CamControl_ver2 {
 
         private IContainer components;
         private ComboBox comboCamID3, comboCamID4, comboCamID5, comboCamID6, comboCamID7;
+        private SerialPort serialPort1;
+        private int G_ID;
 
         [STAThread]
         static void Main() {
@@ -64,6 +67,7 @@ namespace CamControl_ver2 {
 
         private void InitializeComponent() {
             components = new Container();
+            serialPort1 = new SerialPort(components) { PortName = "COM1" };
             Text = "CamControl";
             AutoSize = true;
             comboCamID3 = AddDropdown(0);
@@ -92,5 +96,18 @@ namespace CamControl_ver2 {
             Place(new Button { Text = row == 1 ? "Red -" : "Red +" }, column, row).MouseDown += mouseDown;
         }
 
+        // VISCA to camera x = G_ID: 8x 01 04 03 02 FF is R Gain Up, 8x 01 04 03 03 FF R Gain Down.
+        private void RedUp_Sub() {
+            SendRedGain(0x02);
+        }
+        private void RedDown_Sub() {
+            SendRedGain(0x03);
+        }
+        private void SendRedGain(byte step) {
+            if (!serialPort1.IsOpen) {
+                serialPort1.Open();
+            }
+            serialPort1.Write(new byte[] { (byte)(0x80 + G_ID), 0x01, 0x04, 0x03, step, 0xFF }, 0, 6);
+        }
     }
 }
